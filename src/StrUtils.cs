@@ -21,7 +21,7 @@ public class StrUtils
 		int strPos =  buf.IndexOf("\"");
 		//解决char 包含在"|"中
 		if(pos != -1 && pos < strPos){
-			// Strings are immutable, so this Remove and the later ones return new strings that are
+			// Strings are immutable, so this Remove and the one below return new strings that are
 			// discarded and leave buf as it was.
 			buf.Remove(0, 1);
 			return null;
@@ -34,8 +34,8 @@ public class StrUtils
 			substr = buf;
 			buf.Remove(0, buf.Length );
 		}else{
-			 // The second argument of Substring is a length, measured from strPos+1.
-			 substr = buf.Substring(strPos+1, endPos);	
+			 // The second argument of Substring is a length: the text between the two quotes.
+			 substr = buf.Substring(strPos+1, endPos-strPos-1);	
 			 string[] str= substr.Split(',');
 			 int len = str.Length;
 			 temp = new short[len];
@@ -46,7 +46,6 @@ public class StrUtils
                 }
 				 
 			 }
-			 buf.Remove(0, endPos+2);
 		}
         return temp;
 	}
@@ -144,7 +143,6 @@ public class StrUtils
             // Each semicolon group is parsed on its own, so "1|2;0" gives [[1,2],[]].
             List<float> list = getFloatAry3(substr);
             lst.Add(list);
-            buf.Remove(0, it.Length+1);
         }
 		return lst;
     }

@@ -61,12 +61,9 @@ public class TouchManager : MonoBehaviour
         EasyTouch.On_SimpleTap += this.On_SimpleTap;
 
         EasyTouch.On_LongTapStart += this.On_LongTapStart;
+        EasyTouch.On_LongTap += this.On_LongTap;
         EasyTouch.On_LongTapEnd += this.On_LongTapEnd;
     }
-    /// <summary>
-    /// The unsubscribe set differs from the subscribe set: On_SimpleTap is added but not removed
-    /// here, and On_LongTap is removed but never added.
-    /// </summary>
     void OnDisable()
     {
         EasyTouch.On_TouchStart -= this.On_TouchStart;
@@ -85,6 +82,8 @@ public class TouchManager : MonoBehaviour
         EasyTouch.On_PinchIn -= this.On_PinchIn;
         EasyTouch.On_PinchOut -= this.On_PinchOut;
         EasyTouch.On_PinchEnd -= this.On_PinchEnd;
+
+        EasyTouch.On_SimpleTap -= this.On_SimpleTap;
 
         EasyTouch.On_LongTapStart -= this.On_LongTapStart;
         EasyTouch.On_LongTap -= this.On_LongTap;
@@ -304,17 +303,13 @@ public class TouchManager : MonoBehaviour
             }
         }
     }
-    /// <summary>
-    /// Listeners receive the name "On_Drag2Fingers" here, the same as the ongoing-drag callback, so
-    /// they cannot tell the end apart by name.
-    /// </summary>
     void On_DragEnd2Fingers(Gesture gesture)
     {
         if (drag2FingersEvents.Count > 0)
         {
             for (int i = 0; i < drag2FingersEvents.Count; i++)
             {
-                Util.CallMethod(drag2FingersEvents[i], "On_Drag2Fingers", gesture);
+                Util.CallMethod(drag2FingersEvents[i], "On_DragEnd2Fingers", gesture);
             }
         }
     }
