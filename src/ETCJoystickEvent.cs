@@ -177,7 +177,7 @@ public class ETCJoystickEvent : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// The Lua callback here receives only the GameObject.
+	/// The Lua callback here receives the GameObject and the speed vector.
 	/// </summary>
 	public void JoyMoveSpeed (Vector2 vec) {
 		
@@ -187,7 +187,7 @@ public class ETCJoystickEvent : MonoBehaviour {
 		if (onMoveSpeed != null) {
 			
 			//call lua function
-			onMoveSpeed.Call<GameObject>( this.gameObject );
+			onMoveSpeed.Call<GameObject, Vector2>( this.gameObject, vec );
 			
 		}
 	}

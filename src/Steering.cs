@@ -56,16 +56,16 @@ public class Steering{
     public static Vector2 Pursuit(Vector2 direction, Vector2 position, float speed, Vector2 targetPosition, Vector2 targetDirection, float targetSpeed)
     {
         // Look-ahead grows with distance over own speed; a speed of zero makes it infinite.
-        float ahead = Vector2.Distance(targetPosition, position) / speed * Time.deltaTime;
-        Vector2 targetPos = targetPosition + targetDirection * targetSpeed * Time.deltaTime * ahead;
+        float ahead = Vector2.Distance(targetPosition, position) / speed;
+        Vector2 targetPos = targetPosition + targetDirection * targetSpeed * ahead;
         return Seek(direction, targetPos,position, speed);
     }
 
     //反追随位置（插值算法）
     public static Vector2 Evade(Vector2 direction, Vector2 position, float speed, Vector2 targetPosition, Vector2 targetDirection, float targetSpeed)
     {
-        float ahead = Vector2.Distance(targetPosition, position) / speed * Time.deltaTime;
-        Vector2 targetPos = targetPosition + targetDirection * targetSpeed * Time.deltaTime * ahead;
+        float ahead = Vector2.Distance(targetPosition, position) / speed;
+        Vector2 targetPos = targetPosition + targetDirection * targetSpeed * ahead;
         return Flee(direction,targetPos, position, speed);
     }
 

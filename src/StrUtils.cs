@@ -178,8 +178,8 @@ public class StrUtils
     {
 		if(objStr == string.Empty) return string.Empty;
         int indexNumber = objStr.IndexOf(indexStr);
-		// Throws when indexStr is missing, because IndexOf returns -1 and that is not a valid
-		// length.
+		// If indexStr is missing, the whole trimmed string is returned, as SubLastStr does.
+		if(indexNumber < 0) return objStr.Trim();
 		return objStr = objStr.Substring(0, indexNumber).Trim();
     }
 
@@ -195,14 +195,13 @@ public class StrUtils
     {
         if (strLen(objStr) > len)
         {
-            // The search starts at 50 characters, so only longer strings can be cut, and it
-            // returns the first prefix whose byte length reaches len.
-            for (int i = 50; i < objStr.Length; i++)
+            // Returns the longest prefix whose byte length stays within len.
+            for (int i = 1; i <= objStr.Length; i++)
             {
                 string temp = objStr.Substring(0, i);
-                if (strLen(temp) >= len)
+                if (strLen(temp) > len)
                 {
-                    return temp;
+                    return objStr.Substring(0, i - 1);
                 }
             }
         }

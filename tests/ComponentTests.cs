@@ -41,16 +41,18 @@ public class ComponentTests
               assert(go == stick)
               log[#log + 1] = ('move %.1f %.1f'):format(v.x, v.y)
             end)
+            LuaFuncUtil.AddJoystickEventOnMoveSpeed(stick, function(go, v) log[#log + 1] = ('speed %.1f'):format(v.y) end)
             LuaFuncUtil.AddJoystickEventOnDownRight(stick, function(go) log[#log + 1] = 'down right' end)
             LuaFuncUtil.AddJoystickEventOnPressUp(stick, function(go) log[#log + 1] = 'press up' end)");
         ETCJoystickEvent joy = go.GetComponent<ETCJoystickEvent>();
         joy.JoyMove(new Vector2(0.5f, -1f));
+        joy.JoyMoveSpeed(new Vector2(0f, 2f));
         joy.JoyDownRight();
         joy.JoyPressUp();
         joy.JoyMoveStart();
         joy.JoyDownLeft();
         joy.JoyPressDown();
-        Assert.Equal("move 0.5 -1.0,down right,press up", h.Eval("table.concat(log, ',')"));
+        Assert.Equal("move 0.5 -1.0,speed 2.0,down right,press up", h.Eval("table.concat(log, ',')"));
     }
 
     [Fact]

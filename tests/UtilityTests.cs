@@ -50,12 +50,14 @@ public class StrUtilsTests
         Assert.False(StrUtils.ChangeByte("abcd", 4));
         Assert.Equal("ab", StrUtils.SubStr("ab - cd"));
         Assert.Equal(string.Empty, StrUtils.SubStr(string.Empty));
-        Assert.Throws<ArgumentOutOfRangeException>(() => StrUtils.SubStr("abc"));
+        Assert.Equal("abc", StrUtils.SubStr(" abc"));
         Assert.Equal("c", StrUtils.SubLastStr("a-b- c"));
         Assert.Equal("abc", StrUtils.SubLastStr("abc"));
         string longText = new string('x', 60);
         Assert.Equal(55, StrUtils.subStrLen(longText, 55).Length);
-        Assert.Equal("short", StrUtils.subStrLen("short", 2));
+        Assert.Equal("sh", StrUtils.subStrLen("short", 2));
+        Assert.Equal("勇", StrUtils.subStrLen("勇者勇者", 4));
+        Assert.Equal("short", StrUtils.subStrLen("short", 5));
         Assert.Equal("c", StrUtils.getRoleDes("a|b|c"));
         Assert.Equal("a", StrUtils.getRoleDes("a|b|c", 0));
         Assert.Equal(new List<string> { "a", "b" }, StrUtils.getStringList("a;b"));
@@ -245,7 +247,7 @@ public class SteeringTests
     {
         Engine.Reset();
         Engine.Step(0.5f);
-        Vector2 ahead = new Vector2(4f, 2f).normalized;
+        Vector2 ahead = new Vector2(4f, 8f).normalized;
         Near(ahead, Steering.Pursuit(Vector2.zero, Vector2.zero, 1f, new Vector2(4f, 0f), new Vector2(0f, 1f), 2f));
         Near(ahead * -1f, Steering.Evade(Vector2.zero, Vector2.zero, 1f, new Vector2(4f, 0f), new Vector2(0f, 1f), 2f));
         Engine.Reset();
