@@ -549,13 +549,13 @@ public class LuaFuncUtilWrap
 		int result;
 		try
 		{
-			// This takes the texture, pixelsPerUnit and pixelSize in that order. Both numbers are
+			// This takes the texture, width and height in that order. Both numbers are
 			// narrowed to float.
 			LuaInterface.ToLua.CheckArgsCount(L, 3);
 			UnityEngine.Texture2D texture = (UnityEngine.Texture2D)LuaInterface.ToLua.CheckObject(L, 1, typeof(UnityEngine.Texture2D));
-			float pixelsPerUnit = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
-			float pixelSize = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
-			UnityEngine.Sprite v = LuaFuncUtil.SpriteCreate(texture, pixelsPerUnit, pixelSize);
+			float width = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+			float height = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
+			UnityEngine.Sprite v = LuaFuncUtil.SpriteCreate(texture, width, height);
 			// PushSealed is used because Sprite is a sealed engine type, which lets ToLua skip
 			// looking up a derived metatable.
 			LuaInterface.ToLua.PushSealed<UnityEngine.Sprite>(L, v);
@@ -886,11 +886,11 @@ public class LuaFuncUtilWrap
 			int vibrato = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 4);
 			float randomness = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 5);
 			// Arguments 6 and 7 must be real Lua booleans. luaL_checkboolean rejects nil, so a
-			// script cannot leave fadeOut or snapping out even though the argument count already
+			// script cannot leave snapping or fadeOut out even though the argument count already
 			// requires all seven.
-			bool fadeOut = LuaInterface.LuaDLL.luaL_checkboolean(L, 6);
-			bool snapping = LuaInterface.LuaDLL.luaL_checkboolean(L, 7);
-			LuaFuncUtil.DOShakePosition(transform, duration, strength, vibrato, randomness, fadeOut, snapping);
+			bool snapping = LuaInterface.LuaDLL.luaL_checkboolean(L, 6);
+			bool fadeOut = LuaInterface.LuaDLL.luaL_checkboolean(L, 7);
+			LuaFuncUtil.DOShakePosition(transform, duration, strength, vibrato, randomness, snapping, fadeOut);
 			// Nothing is returned to Lua, so scripts cannot get a handle to the tween started
 			// here.
 			result = 0;
