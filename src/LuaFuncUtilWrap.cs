@@ -724,7 +724,7 @@ public class LuaFuncUtilWrap
 			object[] overlapCircle = LuaFuncUtil.GetOverlapCircle(size, position, radius, mask);
 			// The object[] is pushed as a System.Array, so Lua receives one userdata array rather
 			// than one return value per hit. Scripts must index into it.
-			LuaInterface.ToLua.Push(L, (System.Array)overlapCircle);
+			LuaInterface.ToLua.Push(L, overlapCircle);
 			result = 1;
 		}
 		catch (System.Exception e)
@@ -820,7 +820,7 @@ public class LuaFuncUtilWrap
 			float closestVal = LuaFuncUtil.GetClosestVal();
 			// The float result is widened to double for Lua. The widening is exact, so the script
 			// sees the same value LuaFuncUtil returned.
-			LuaInterface.LuaDLL.lua_pushnumber(L, (double)closestVal);
+			LuaInterface.LuaDLL.lua_pushnumber(L, closestVal);
 			result = 1;
 		}
 		catch (System.Exception e)

@@ -67,9 +67,9 @@ public class Polymer_UPSDKWrap
 	{
 		try
 		{
-			// The cast to Delegate makes ToLua.Push use its delegate overload. Lua then receives
+			// ToLua.Push takes its delegate overload here. Lua then receives
 			// whatever handler is currently stored, or nil if none is set.
-			ToLua.Push(L, (Delegate)UPSDK.UPSDKInitFinishedCallback);
+			ToLua.Push(L, UPSDK.UPSDKInitFinishedCallback);
 			return 1;
 		}
 		catch (Exception ex)
@@ -83,7 +83,7 @@ public class Polymer_UPSDKWrap
 	{
 		try
 		{
-			ToLua.Push(L, (Delegate)UPSDK.UPRewardDidOpenCallback);
+			ToLua.Push(L, UPSDK.UPRewardDidOpenCallback);
 			return 1;
 		}
 		catch (Exception ex)
@@ -97,7 +97,7 @@ public class Polymer_UPSDKWrap
 	{
 		try
 		{
-			ToLua.Push(L, (Delegate)UPSDK.UPRewardDidClickCallback);
+			ToLua.Push(L, UPSDK.UPRewardDidClickCallback);
 			return 1;
 		}
 		catch (Exception ex)
@@ -111,7 +111,7 @@ public class Polymer_UPSDKWrap
 	{
 		try
 		{
-			ToLua.Push(L, (Delegate)UPSDK.UPRewardDidCloseCallback);
+			ToLua.Push(L, UPSDK.UPRewardDidCloseCallback);
 			return 1;
 		}
 		catch (Exception ex)
@@ -125,7 +125,7 @@ public class Polymer_UPSDKWrap
 	{
 		try
 		{
-			ToLua.Push(L, (Delegate)UPSDK.UPRewardDidGivenCallback);
+			ToLua.Push(L, UPSDK.UPRewardDidGivenCallback);
 			return 1;
 		}
 		catch (Exception ex)
@@ -139,7 +139,7 @@ public class Polymer_UPSDKWrap
 	{
 		try
 		{
-			ToLua.Push(L, (Delegate)UPSDK.UPRewardDidAbandonCallback);
+			ToLua.Push(L, UPSDK.UPRewardDidAbandonCallback);
 			return 1;
 		}
 		catch (Exception ex)
@@ -153,7 +153,7 @@ public class Polymer_UPSDKWrap
 	{
 		try
 		{
-			ToLua.Push(L, (Delegate)UPSDK.UPInterstitialDidShowCallback);
+			ToLua.Push(L, UPSDK.UPInterstitialDidShowCallback);
 			return 1;
 		}
 		catch (Exception ex)
@@ -167,7 +167,7 @@ public class Polymer_UPSDKWrap
 	{
 		try
 		{
-			ToLua.Push(L, (Delegate)UPSDK.UPInterstitialDidCloseCallback);
+			ToLua.Push(L, UPSDK.UPInterstitialDidCloseCallback);
 			return 1;
 		}
 		catch (Exception ex)
@@ -181,7 +181,7 @@ public class Polymer_UPSDKWrap
 	{
 		try
 		{
-			ToLua.Push(L, (Delegate)UPSDK.UPInterstitialDidClickCallback);
+			ToLua.Push(L, UPSDK.UPInterstitialDidClickCallback);
 			return 1;
 		}
 		catch (Exception ex)
@@ -195,7 +195,7 @@ public class Polymer_UPSDKWrap
 	{
 		try
 		{
-			ToLua.Push(L, (Delegate)UPSDK.UPBannerDidShowCallback);
+			ToLua.Push(L, UPSDK.UPBannerDidShowCallback);
 			return 1;
 		}
 		catch (Exception ex)
@@ -209,7 +209,7 @@ public class Polymer_UPSDKWrap
 	{
 		try
 		{
-			ToLua.Push(L, (Delegate)UPSDK.UPBannerDidClickCallback);
+			ToLua.Push(L, UPSDK.UPBannerDidClickCallback);
 			return 1;
 		}
 		catch (Exception ex)
@@ -223,7 +223,7 @@ public class Polymer_UPSDKWrap
 	{
 		try
 		{
-			ToLua.Push(L, (Delegate)UPSDK.UPBannerDidRemoveCallback);
+			ToLua.Push(L, UPSDK.UPBannerDidRemoveCallback);
 			return 1;
 		}
 		catch (Exception ex)
