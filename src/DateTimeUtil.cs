@@ -17,9 +17,9 @@ public class DateTimeUtil {
         // The epoch is shifted into the local zone, so a local DateTime gives seconds since 1970
         // UTC.
         System.DateTime _1970 = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1, 0, 0, 0, 0));
-        // Ticks are 100 ns, so dividing by 10,000,000 gives whole seconds; the int cast overflows
+        // Ticks are 100 ns, so dividing by TicksPerSecond gives whole seconds; the int cast overflows
         // after 2038.
-        long t = (time.Ticks - _1970.Ticks) / 10000000;   //除10000000调整为10位      
+        long t = (time.Ticks - _1970.Ticks) / TimeSpan.TicksPerSecond;   //除10000000调整为10位      
         return (int)t;
     }
 

@@ -261,9 +261,9 @@ public class LuaFuncUtil
     public static void SetParticleRotation(ParticleSystem ps,float angle)
     {
         var mm = ps.main;
-        // Converts degrees to radians (57.29578 is degrees per radian) and negates, so 90 becomes
+        // Converts degrees to radians (Rad2Deg is degrees per radian) and negates, so 90 becomes
         // about -1.5708.
-        mm.startRotation = angle / 57.29578f* -1;
+        mm.startRotation = angle / Mathf.Rad2Deg* -1;
     }
 
     /// <summary>
