@@ -41,12 +41,10 @@ public class DateTimeUtil {
     /// <returns></returns>
     public static string TranslateTimeToString(long cdTime)
     {
-        string buildTime = string.Empty;
         // Hours wrap at a day; e.g. 90061 s formats as "01:01:01" and the day is dropped.
         int hour1 = (int)((cdTime % (24 * 3600)) / 3600);
         int minute1 = (int)((cdTime % 3600) / 60);
         int second1 = (int)(cdTime % 60);
-        buildTime = string.Format("{0:00}:{1:00}:{2:00}", hour1, minute1, second1);
-        return buildTime;
+        return string.Format("{0:00}:{1:00}:{2:00}", hour1, minute1, second1);
     }
 }

@@ -215,8 +215,7 @@ public class LuaFuncUtil
     }
 
     public static string EncodingUTF8(TextAsset assetData){
-        string strData = System.Text.Encoding.UTF8.GetString(assetData.bytes);
-        return strData;
+        return System.Text.Encoding.UTF8.GetString(assetData.bytes);
     }
 
     /// <summary>
@@ -249,8 +248,7 @@ public class LuaFuncUtil
 
     public static RaycastHit2D GetBox(Vector2 origin, Vector2 size, float angle, Vector2 direction, float distance, int layerMask)
     {
-         RaycastHit2D raycastHit = Physics2D.BoxCast(origin, size, angle, direction, distance, layerMask);
-         return raycastHit;
+         return Physics2D.BoxCast(origin, size, angle, direction, distance, layerMask);
     }
 
     /// <summary>

@@ -49,8 +49,7 @@ public class StaticDataManger
         // Keeps three decimals by scaling to thousandths before XOR: 1.2345 becomes 1234, and
         // fractions beyond that are truncated.
         float n = value*1000;
-        int tmpValue = ((int)n ^ fEnCodeKey);
-        return tmpValue;
+        return ((int)n ^ fEnCodeKey);
     }
 
     /// <summary>
@@ -63,8 +62,7 @@ public class StaticDataManger
         // A decoded value equal to the key means the input was 0, and that is treated as 0 rather
         // than key/1000.
         if (tmpValue == fEnCodeKey) return 0;
-        float ii = tmpValue/1000f;
-        return ii;
+        return tmpValue/1000f;
     }
 
 
@@ -74,8 +72,7 @@ public class StaticDataManger
     /// <param name="value"></param>
     public static int EnValue(int value)
     {
-        int tmpValue = (value ^ EnCodeKey);
-        return tmpValue;
+        return (value ^ EnCodeKey);
     }
 
     /// <summary>
@@ -92,8 +89,7 @@ public class StaticDataManger
 
     private static int CheckValue(int mmValue, int needValue)
     {
-        int data = (mmValue ^ needValue);
-        return data;
+        return (mmValue ^ needValue);
     }
 
 
@@ -119,8 +115,7 @@ public class StaticDataManger
         // The literal text null and an empty result both give an empty list rather than a list
         // holding one empty string.
         if (strData.Equals("null") || sb.Length == 0) return new List<string>();
-        List<string> data = new List<string>(strData.Split('\xFFFF'));
-        return data;
+        return new List<string>(strData.Split('\xFFFF'));
     }
 
     /// <summary>
@@ -206,11 +201,9 @@ public class StaticDataManger
     //0到ltopPos.y点上贝塞尔曲线
     public static float getBeiserPosY(Vector3 topPos, float lineX)
     {
-        float tempY;
         // A downward parabola with its peak at topPos and passing through the origin: for a top of
         // (2, 4), x=1 gives y=3.
-        tempY = -topPos.y / (topPos.x * topPos.x) * (lineX - topPos.x) * (lineX - topPos.x) + topPos.y;
-        return tempY;
+        return -topPos.y / (topPos.x * topPos.x) * (lineX - topPos.x) * (lineX - topPos.x) + topPos.y;
     }
 
     /// <summary>
@@ -222,10 +215,8 @@ public class StaticDataManger
     /// <returns></returns>
     public static float getBeiserPosX(Vector3 topPos, float lineY, int dir)
     {///dir = 1 取右边坐标， dir = -1 去左左边坐标
-        float tempX;
         // Inverts the parabola from the Y method; dir 1 picks the root right of the peak and -1
         // the left one, and a y above the peak gives NaN.
-        tempX = dir * Mathf.Pow((lineY - topPos.y) / (-topPos.y / (topPos.x * topPos.x)), 0.5f) + topPos.x;
-        return tempX;
+        return dir * Mathf.Pow((lineY - topPos.y) / (-topPos.y / (topPos.x * topPos.x)), 0.5f) + topPos.x;
     }
 }

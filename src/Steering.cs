@@ -15,21 +15,18 @@ public class Steering{
     public static Vector2 Seek(Vector2 direction,Vector2 target,Vector2 position,float speed)
 	{
 		// Equal target and position yield a zero vector, as normalising zero gives zero.
-		Vector2 vec2 = (target - position).normalized;
-		return vec2;
+		return (target - position).normalized;
 	}
     //追踪地图中心点
     public static Vector2 SeekTheCenterOfTheMap(Vector2 direction,Vector2 position, float speed)
     {
-        Vector2 vec2 = (Vector2.zero - position).normalized;
-        return vec2;
+        return (Vector2.zero - position).normalized;
     }
 
     //反追踪
     public static Vector2 Flee(Vector2 direction, Vector2 target, Vector2 position, float speed)
     {
-        Vector2 vec2 = (position - target).normalized;
-        return vec2;
+        return (position - target).normalized;
     }
 
     //追随轨迹

@@ -180,7 +180,7 @@ public class StrUtils
         int indexNumber = objStr.IndexOf(indexStr);
 		// If indexStr is missing, the whole trimmed string is returned, as SubLastStr does.
 		if(indexNumber < 0) return objStr.Trim();
-		return objStr = objStr.Substring(0, indexNumber).Trim();
+		return objStr.Substring(0, indexNumber).Trim();
     }
 
 	public static string SubLastStr(string objStr , string indexStr="-")
@@ -188,7 +188,7 @@ public class StrUtils
 		if(objStr == string.Empty) return string.Empty;
         int indexNumber = objStr.LastIndexOf(indexStr);
 		// If indexStr is missing, LastIndexOf returns -1 and the whole trimmed string is returned.
-		return objStr = objStr.Substring(indexNumber + 1 , objStr.Length-(indexNumber+1)).Trim();
+		return objStr.Substring(indexNumber + 1 , objStr.Length-(indexNumber+1)).Trim();
     }
 
     public static string subStrLen(string objStr,int len)
@@ -332,7 +332,7 @@ public class StrUtils
 
         foreach (Match m in matches)
         {
-            pList.Add(m.Value + "");            
+            pList.Add(m.Value);            
         }
 
         // Only the first {...} placeholder is used, and every occurrence of its exact text is
